@@ -1,0 +1,162 @@
+using CloudStairsClientConfigUi.Commands;
+using Navireo.Infrastructure.Wpf;
+using Navireo.Resources;
+using System;
+using System.Data.Common;
+using System.Data.SqlClient;
+using System.Diagnostics;
+using System.Threading;
+
+namespace Navireo.Infrastructure.Commands
+{
+    public class TestErpBackendConnectionCommand : CommandBase<NavireoConnectionViewModel>
+    {
+        public TestErpBackendConnectionCommand(CommandBasicArgs<NavireoConnectionViewModel> basicArgs) : base(basicArgs)
+        {
+
+        }
+
+        /// <summary>
+        /// Every exception is swallowed, so a failed test never propagates from Execute; the cause
+        /// is only traced inside TestConnection.
+        /// </summary>
+        public override void Execute(object parameter)
+        {
+            try
+            {
+                DoStaJob(() => TestConnection());
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+        /// <summary>
+        /// The ERP automation object is used through COM from an STA thread. On an STA caller the
+        /// job runs inline. Otherwise it runs on a new STA thread, and the caller blocks on Join
+        /// until that thread ends.
+        /// </summary>
+        private T DoStaJob<T>(Func<T> job)
+        {
+            if (Thread.CurrentThread.GetApartmentState() == ApartmentState.STA)
+            {
+                return job();
+            }
+
+            T result = default(T);
+            Exception staThreadError = null;
+            var staThread = new Thread(() =>
+            {
+                try
+                {
+                    result = job();
+                }
+                catch (Exception ex)
+                {
+                    staThreadError = ex;
+                }
+            });
+            staThread.SetApartmentState(ApartmentState.STA);
+            staThread.Start();
+            staThread.Join();
+
+            if (staThreadError != null)
+            {
+                // Carries the worker thread's exception back to the calling thread.
+                throw new AggregateException(staThreadError);
+            }
+            return result;
+        }
+
+        private string TestConnection()
+        {
+            UpdateProgress(Strings.NavireoDbConnectionTest);
+
+            int procesId = -1;
+            String connectionString="";
+
+            InsERT._Navireo Nav = new InsERT.Navireo();
+
+            try
+            {
+                Nav.Uruchom(ViewModel.RunContextFilePath); 
+                procesId = Nav.IdentyfikatorProcesu;
+                ADODB.Connection conn = Nav.TransConnection; 
+                connectionString = ConvertFromOleToSqlConnectionString(conn.ConnectionString);
+            }
+            catch (Exception ex)
+            {
+                Trace.TraceError(ex.ToString());
+                throw new ApplicationException(Strings.ConnectionFailed, ex);
+            }
+            finally
+            {
+                // Zakoncz is tried first. The process is then killed by id only if its name
+                // contains "navireo", so another program that has the same id is left running.
+                try
+                {
+                    Nav.Zakoncz();
+                }
+                catch (Exception ex)
+                {
+                    Trace.TraceError(ex.ToString());
+                }
+                Process NavProc = Process.GetProcessById(procesId);
+
+                if (NavProc.ProcessName.ToLowerInvariant().Contains("navireo"))
+                {
+                    try
+                    {
+                        NavProc.Kill();
+                    }
+                    catch (Exception ex)
+                    {
+                        Trace.TraceError(ex.ToString());
+                    }
+                }
+            }
+            // An empty converted string counts as a failure even though no exception was raised.
+            if (string.IsNullOrEmpty(connectionString))
+            {
+                throw new ArgumentException(Strings.ConnectionFailed);
+            }
+            return "OK";
+        }
+
+        /// <summary>
+        /// Copies only data source, initial catalog, user id, password and persist security info;
+        /// the provider and all other keys are dropped. The key lookups ignore case. Example:
+        /// "Provider=SQLOLEDB;Data Source=srv;Initial Catalog=db;User ID=u;Password=p" keeps srv,
+        /// db, u and p, with Persist Security Info=False.
+        /// </summary>
+        private string ConvertFromOleToSqlConnectionString(string connection)
+        {
+            var oleBuilder = new DbConnectionStringBuilder { ConnectionString = connection };
+            object dataSource = "";
+            object initialCatalog = "";
+            object userId = "";
+            object password = "";
+            object persistSecurityInfo = "";
+            var sqlBuilder = new SqlConnectionStringBuilder();
+
+            oleBuilder.TryGetValue("data source", out dataSource);
+            oleBuilder.TryGetValue("initial catalog", out initialCatalog);
+            oleBuilder.TryGetValue("user id", out userId);
+            oleBuilder.TryGetValue("password", out password);
+            oleBuilder.TryGetValue("persist security info", out persistSecurityInfo);
+
+            sqlBuilder.InitialCatalog = initialCatalog?.ToString();
+            sqlBuilder.DataSource = dataSource?.ToString();
+            sqlBuilder.UserID = userId?.ToString();
+            // An empty password adds no Password key.
+            if (!string.IsNullOrEmpty(password?.ToString()))
+            {
+                sqlBuilder.Password = password?.ToString();
+            }
+            // "True" matches in any letter case; a missing key gives false.
+            sqlBuilder.PersistSecurityInfo = persistSecurityInfo?.ToString().ToLower() == "true";
+
+            return sqlBuilder.ConnectionString;
+        }
+    }
+}
