@@ -52,6 +52,22 @@ namespace Tests
         }
 
         [Fact]
+        public void TestingABadRunContextFileReportsFailure()
+        {
+            var missing = Path.Combine(_folder, "missing.iqa");
+            var noCatalog = WriteFile("nocatalog.iqa", "Provider=SQLOLEDB;Data Source=srv;User ID=u;Password=p");
+            foreach (var path in new[] { missing, noCatalog })
+            {
+                var screen = new NavireoConnectionViewModel { RunContextFilePath = path };
+
+                screen.TestErpCommand.Execute(null);
+
+                Assert.Equal((Strings.ConnectionFailed, true), (screen.ScreenStatusText, screen.IsScreenWarningStatus));
+                Assert.NotEqual(Strings.ConnectionSuccess, screen.ScreenActionText);
+            }
+        }
+
+        [Fact]
         public void SavingStoresTheTypedPathOverTheOldOne()
         {
             StorePath(WriteFile("old.iqa", GoodConnection));

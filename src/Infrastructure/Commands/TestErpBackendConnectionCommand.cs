@@ -16,19 +16,9 @@ namespace Navireo.Infrastructure.Commands
 
         }
 
-        /// <summary>
-        /// Every exception is swallowed, so a failed test never propagates from Execute; the cause
-        /// is only traced inside TestConnection.
-        /// </summary>
         public override void Execute(object parameter)
         {
-            try
-            {
-                DoStaJob(() => TestConnection());
-            }
-            catch (Exception)
-            {
-            }
+            DoStaJob(() => TestConnection());
         }
 
         /// <summary>
@@ -92,7 +82,8 @@ namespace Navireo.Infrastructure.Commands
             finally
             {
                 // Zakoncz is tried first. The process is then killed by id only if its name
-                // contains "navireo", so another program that has the same id is left running.
+                // contains "navireo", so another program that has the same id is left running;
+                // a process that is gone, or was never started, is only traced.
                 try
                 {
                     Nav.Zakoncz();
@@ -101,18 +92,18 @@ namespace Navireo.Infrastructure.Commands
                 {
                     Trace.TraceError(ex.ToString());
                 }
-                Process NavProc = Process.GetProcessById(procesId);
-
-                if (NavProc.ProcessName.ToLowerInvariant().Contains("navireo"))
+                try
                 {
-                    try
+                    Process NavProc = Process.GetProcessById(procesId);
+
+                    if (NavProc.ProcessName.ToLowerInvariant().Contains("navireo"))
                     {
                         NavProc.Kill();
                     }
-                    catch (Exception ex)
-                    {
-                        Trace.TraceError(ex.ToString());
-                    }
+                }
+                catch (Exception ex)
+                {
+                    Trace.TraceError(ex.ToString());
                 }
             }
             // An empty converted string counts as a failure even though no exception was raised.
