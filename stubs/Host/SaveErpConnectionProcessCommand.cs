@@ -1,5 +1,4 @@
-// Stand-in for the host program's save process: persist first, then refresh, so the refresh
-// rates the stored value instead of loading the old one over the user's input.
+// Stand-in for the host program's save process: runs its steps in the order given.
 using CloudStairsClientConfigUi.Commands;
 using System.Windows.Input;
 
@@ -7,8 +6,8 @@ namespace CloudStairsDomainSystemsCommon.Infrastructure.CompoundCommands
 {
     public class SaveErpConnectionProcessCommand<T> : CompoundCommand<T>
     {
-        public SaveErpConnectionProcessCommand(CommandBasicArgs<T> basicArgs, string displayName, ICommand refreshCommand, ICommand persistCommand)
-            : base(basicArgs, null, null, persistCommand, refreshCommand)
+        public SaveErpConnectionProcessCommand(CommandBasicArgs<T> basicArgs, string displayName, params ICommand[] steps)
+            : base(basicArgs, null, null, steps)
         {
         }
     }

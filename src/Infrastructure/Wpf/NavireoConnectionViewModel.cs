@@ -21,13 +21,13 @@ namespace Navireo.Infrastructure.Wpf
             // ScreenActionText.
             var args = new CommandBasicArgs<NavireoConnectionViewModel>(this, t => ScreenActionText = t);
 
-            // Save chains a refresh command and the persist command. The persist command's
-            // CanExecute follows ServiceAllRequiredDataEntered.
+            // Save chains the persist command and then a refresh command, so the refresh rates
+            // the saved path. The persist command's CanExecute follows ServiceAllRequiredDataEntered.
             _saveErpCommand = new SaveErpCommand(this, DomainSystemDisplayName,
                 new SaveErpConnectionProcessCommand<NavireoConnectionViewModel>(args,
                     DomainSystemDisplayName,
-                    new RefreshErpDataCommand(args),
-                    new PersistErpConnectionDataCommand(args)
+                    new PersistErpConnectionDataCommand(args),
+                    new RefreshErpDataCommand(args)
                 ));
 
             _testErpCommand = new BackroundProcessingCommand(this, Strings.NavireoDbConnectionTest, new TestErpBackendProcessCommand(args));
