@@ -13,7 +13,7 @@ namespace Navireo.Infrastructure.Wpf
     public class NavireoConnectionViewModel : DomainSystemConnectionViewModel
     {
         private readonly ICommand _testErpCommand;
-        private string _RunContextFilePath;
+        private string _runContextFilePath;
 
         public NavireoConnectionViewModel() : base(Strings.AppName)
         {
@@ -39,15 +39,15 @@ namespace Navireo.Infrastructure.Wpf
 
         public ICommand TestErpCommand => _testErpCommand;
 
-         /// <summary>
-         /// Notifies on every set, even when the value is unchanged.
-         /// </summary>
-         public string RunContextFilePath
+        /// <summary>
+        /// Notifies on every set, even when the value is unchanged.
+        /// </summary>
+        public string RunContextFilePath
         {
-            get => _RunContextFilePath;
+            get => _runContextFilePath;
             set
             {
-                _RunContextFilePath = value;
+                _runContextFilePath = value;
                 NotifyPropertyChanged(nameof(RunContextFilePath));
             }
         }
