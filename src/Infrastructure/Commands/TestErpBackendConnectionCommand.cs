@@ -62,16 +62,16 @@ namespace Navireo.Infrastructure.Commands
         {
             UpdateProgress(Strings.NavireoDbConnectionTest);
 
-            int procesId = -1;
+            int processId = -1;
             String connectionString="";
 
-            InsERT._Navireo Nav = new InsERT.Navireo();
+            InsERT._Navireo navireo = new InsERT.Navireo();
 
             try
             {
-                Nav.Uruchom(ViewModel.RunContextFilePath); 
-                procesId = Nav.IdentyfikatorProcesu;
-                ADODB.Connection conn = Nav.TransConnection; 
+                navireo.Uruchom(ViewModel.RunContextFilePath); 
+                processId = navireo.IdentyfikatorProcesu;
+                ADODB.Connection conn = navireo.TransConnection; 
                 connectionString = ConvertFromOleToSqlConnectionString(conn.ConnectionString);
             }
             catch (Exception ex)
@@ -86,7 +86,7 @@ namespace Navireo.Infrastructure.Commands
                 // a process that is gone, or was never started, is only traced.
                 try
                 {
-                    Nav.Zakoncz();
+                    navireo.Zakoncz();
                 }
                 catch (Exception ex)
                 {
@@ -94,11 +94,11 @@ namespace Navireo.Infrastructure.Commands
                 }
                 try
                 {
-                    Process NavProc = Process.GetProcessById(procesId);
+                    Process navireoProcess = Process.GetProcessById(processId);
 
-                    if (NavProc.ProcessName.ToLowerInvariant().Contains("navireo"))
+                    if (navireoProcess.ProcessName.ToLowerInvariant().Contains("navireo"))
                     {
-                        NavProc.Kill();
+                        navireoProcess.Kill();
                     }
                 }
                 catch (Exception ex)
