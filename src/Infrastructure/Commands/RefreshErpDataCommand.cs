@@ -24,7 +24,6 @@ namespace Navireo.Infrastructure.Commands
         /// </summary>
         public override void Execute(object parameter)
         {
-            Exception exception = null;
             try
             {
                 RefreshErpConnections();
@@ -33,14 +32,7 @@ namespace Navireo.Infrastructure.Commands
             catch (Exception ex)
             {
                 ViewModel.ScreenStatusText = ex.Message;
-                if (exception == null)
-                {
-                    exception = ex;
-                }
-            }
-            if (exception != null)
-            {
-                throw exception;
+                throw;
             }
         }
 
