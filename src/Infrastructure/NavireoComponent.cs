@@ -7,7 +7,7 @@ using System.Windows.Input;
 
 namespace Navireo.Infrastructure
 {
-    public class NavireoComponent : CloudStairsClientConfigUiCommon.Infrastructure.Model.IDomainSystemComponent
+    public class NavireoComponent : IDomainSystemComponent
     {
         /// <summary>
         /// The command provider is not used; each call returns a new control, which builds its own
